@@ -5,7 +5,7 @@ using FarseerGames.FarseerXNAGame.Misc;
 
 namespace FarseerGames.FarseerXNAGame.Components;
 
-/// <summary>Each frame, runs the action of every registered key that is held down.</summary>
+/// <summary>Each frame, runs the actions of the keys held down.</summary>
 public class KeyboardInputComponent(Game game) : GameComponent(game) {
     readonly List<KeyDownAction> keyActions = new();
 
