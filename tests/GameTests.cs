@@ -34,4 +34,15 @@ public class GameTests {
             }
         });
     }
+
+    [Fact]
+    public void BounceTestBoxBouncesThenRestsOnTheFloor() {
+        using var game = new BounceTest.BounceTest();
+        Body box = Start(game)[0];
+        Step(game, 100);
+        Assert.True(box.Velocity.Y < 0 && box.Position.Y < 11.5f);
+        Step(game, 600);
+        Assert.Equal(11.68f, box.Position.Y, 2);
+        Assert.InRange(box.Velocity.Y, -0.1f, 0.1f);
+    }
 }
