@@ -34,8 +34,9 @@ public class World {
         // n points from a to b along the shallower axis.
         Vector2 n = overlap.X < overlap.Y ? new Vector2(d.X < 0 ? -1 : 1, 0) : new Vector2(0, d.Y < 0 ? -1 : 1);
         float aShare = a.Mass == 0 ? 0 : b.Mass == 0 ? 1 : 0.5f;
-        a.Position -= n * Math.Min(overlap.X, overlap.Y) * aShare;
-        b.Position += n * Math.Min(overlap.X, overlap.Y) * (1 - aShare);
+        Vector2 push = n * Math.Min(overlap.X, overlap.Y);
+        a.Position -= push * aShare;
+        b.Position += push * (1 - aShare);
         Bounce(a, n);
         Bounce(b, -n);
     }
