@@ -9,7 +9,7 @@ public class ScreenBorderEntity {
     internal readonly Body[] Walls;
 
     public ScreenBorderEntity(float width, float height) {
-        Vector2 size = new Vector2(width, height) / FarseerGame.PixelsPerMeter;
+        Vector2 size = new Vector2(FarseerGame.ConvertToMeters(width), FarseerGame.ConvertToMeters(height));
         Walls = new[] { -Vector2.UnitX, Vector2.UnitX, -Vector2.UnitY, Vector2.UnitY }
             .Select(side => new Body { Size = size, Position = size * (side + new Vector2(0.5f)) }).ToArray();
     }
