@@ -22,6 +22,7 @@ public class GameTests {
     public void DownArrowDropsRensaBexPileToTheFloor() {
         using var game = new RensaBex.DemoGame();
         Body[] bodies = Start(game);
+        Assert.Equal(16, bodies.Length);
         float[] startY = bodies.Select(body => body.Position.Y).ToArray();
         game.KeyboardInputComponent.HandleKeys(new KeyboardState(Keys.Down));
         Step(game, 600);

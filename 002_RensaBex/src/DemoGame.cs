@@ -90,7 +90,7 @@ namespace RensaBex
         {
             Random random = new Random(randomNumberSeed);
 
-            for (int i = 0; i < rectangleEntities.Length - 1; i++)
+            for (int i = 0; i < rectangleEntities.Length; i++)
             {
                 rectangleEntities[i] = new RectangleEntity(ConvertToMeters(32), ConvertToMeters(32));
                 spriteEntityViews[i] = new SpriteEntityView(rectangleEntities[i], texturePath);
