@@ -15,7 +15,6 @@ using FarseerGames.FarseerXNAGame.Sprites;
 using FarseerGames.FarseerXNAGame.Components;
 using FarseerGames.FarseerXNAGame.Scene;
 using FarseerGames.FarseerXNAGame.Misc;
-using Microsoft.Xna.Framework.Graphics;
 
 #endregion
 
