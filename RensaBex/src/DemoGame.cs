@@ -37,7 +37,7 @@ namespace RensaBex
         RectangleEntity instructionsEntity;
         SpriteEntityView instructionsEntityView;
 
-        ScreenBorderEntity floorEntity;
+        ScreenBorderEntity borderEntity;
         private float _gravity = 3.0f;
 
         public DemoGame()
@@ -72,8 +72,8 @@ namespace RensaBex
 
             // Walls around the 800 by 600 area keep the blocks inside whichever way gravity
             // points.
-            floorEntity = new ScreenBorderEntity(800, 600);
-            EntityManager.Add(floorEntity);
+            borderEntity = new ScreenBorderEntity(800, 600);
+            EntityManager.Add(borderEntity);
 
             KeyboardInputComponent.AddKeyAction(new KeyDownAction(Keys.Left, GravityLeft));
             KeyboardInputComponent.AddKeyAction(new KeyDownAction(Keys.Right, GravityRight));
